@@ -773,8 +773,7 @@ public class SniperShooterController : MonoBehaviour
 		// The top of the slider is 10 and the bottom 0, because of the argument order.
 		Sliderval = GUI.VerticalSlider(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.7f, 100f, 150f), Sliderval, 10f, 0f);
 		guiSkin.customStyles[0].fontSize = Screen.width / 10;
-		// All three pause buttons share one rect and differ only by style index. The order of
-		// these checks decides which action a click in that area triggers.
+		// Menu, Resume and Restart stand one under another, so each takes its own clicks.
 		if (GUI.Button(new Rect(SW * 0.4411f, SH * 0.2628f, SW * 0.255f, SH * 0.13f), string.Empty, guiSkin.customStyles[14]))
 		{
 			AudioListener.volume = 3f;
@@ -785,7 +784,7 @@ public class SniperShooterController : MonoBehaviour
 			StartCoroutine(Load());
 			Application.LoadLevel(0);
 		}
-		if (GUI.Button(new Rect(SW * 0.4411f, SH * 0.2628f, SW * 0.255f, SH * 0.13f), string.Empty, guiSkin.customStyles[16]))
+		if (GUI.Button(new Rect(SW * 0.4411f, SH * 0.4128f, SW * 0.255f, SH * 0.13f), string.Empty, guiSkin.customStyles[16]))
 		{
 			if (PlayerPrefs.GetString("SoundOn") == "True")
 			{
@@ -798,7 +797,7 @@ public class SniperShooterController : MonoBehaviour
 			sliderbool = false;
 			AudioListener.volume = 3f;
 		}
-		if (!GUI.Button(new Rect(SW * 0.4411f, SH * 0.2628f, SW * 0.255f, SH * 0.13f), string.Empty, guiSkin.customStyles[15]))
+		if (!GUI.Button(new Rect(SW * 0.4411f, SH * 0.5628f, SW * 0.255f, SH * 0.13f), string.Empty, guiSkin.customStyles[15]))
 		{
 			return;
 		}
