@@ -547,7 +547,7 @@ public class SniperShooterController : MonoBehaviour
 		// the player leaves from that screen.
 		if (!(currentHealth > 0f))
 		{
-			if (score > bestScore)
+			if (score > PlayerPrefs.GetInt("bestScore"))
 			{
 				bestScore = score;
 				PlayerPrefs.SetInt("bestScore", bestScore);
