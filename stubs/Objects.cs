@@ -231,20 +231,20 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
 		{
 			hitInfo = new RaycastHit();
-			foreach (GameObject o in Engine.objects.Where(o => o.activeSelf && o.GetComponent<Collider>() != null))
+			foreach (Collider collider in Engine.objects.Where(o => o.activeSelf).Select(o => o.GetComponent<Collider>()).Where(c => c != null))
 			{
-				Collider collider = o.GetComponent<Collider>();
-				Vector3 m = ray.origin - o.transform.position;
+				Vector3 m = ray.origin - collider.transform.position;
 				float b = Vector3.Dot(m, ray.direction);
 				float d = b * b - Vector3.Dot(m, m) + collider.radius * collider.radius;
 				if (d < 0f)
 				{
 					continue;
 				}
-				float t = -b - (float)Math.Sqrt(d);
+				float root = (float)Math.Sqrt(d);
+				float t = -b - root;
 				if (t < 0f)
 				{
-					t += 2f * (float)Math.Sqrt(d);
+					t += 2f * root;
 				}
 				if (t >= 0f && (hitInfo.collider == null || t < hitInfo.distance))
 				{
