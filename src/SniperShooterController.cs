@@ -477,7 +477,7 @@ public class SniperShooterController : MonoBehaviour
 			}
 			Application.LoadLevel(0);
 		}
-		if (GUI.Button(new Rect(SW * 0.43f, SH * 0.35f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.43f, SH * 0.35f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			if (Application.loadedLevel == 1)
@@ -624,13 +624,13 @@ public class SniperShooterController : MonoBehaviour
 			}
 			Application.LoadLevel(0);
 		}
-		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			score = 0;
 			Application.LoadLevel(1);
 		}
-		if (GUI.Button(new Rect(SW * 0.47f, SH * 0.25f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[20]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.47f, SH * 0.25f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[20]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			Application.LoadLevel(2);
@@ -650,13 +650,13 @@ public class SniperShooterController : MonoBehaviour
 			}
 			Application.LoadLevel(0);
 		}
-		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			score = 0;
 			Application.LoadLevel(2);
 		}
-		if (GUI.Button(new Rect(SW * 0.47f, SH * 0.25f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[20]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.47f, SH * 0.25f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[20]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			Application.LoadLevel(3);
@@ -676,13 +676,13 @@ public class SniperShooterController : MonoBehaviour
 			}
 			Application.LoadLevel(0);
 		}
-		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			score = 0;
 			Application.LoadLevel(3);
 		}
-		if (GUI.Button(new Rect(SW * 0.47f, SH * 0.25f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[20]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.47f, SH * 0.25f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[20]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			Application.LoadLevel(4);
@@ -702,13 +702,13 @@ public class SniperShooterController : MonoBehaviour
 			}
 			Application.LoadLevel(0);
 		}
-		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			score = 0;
 			Application.LoadLevel(4);
 		}
-		if (GUI.Button(new Rect(SW * 0.47f, SH * 0.25f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[20]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.47f, SH * 0.25f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[20]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			Application.LoadLevel(5);
@@ -728,7 +728,7 @@ public class SniperShooterController : MonoBehaviour
 			}
 			Application.LoadLevel(0);
 		}
-		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]) && PlayerPrefs.GetString("SoundOn") == "True")
+		if (GUI.Button(new Rect(SW * 0.4f, SH * 0.4f, SW * 0.2f, SH * 0.1f), string.Empty, guiSkin.customStyles[15]))
 		{
 			audio.PlayOneShot(buttonClick, 2f);
 			score = 0;
@@ -786,27 +786,28 @@ public class SniperShooterController : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(SW * 0.4411f, SH * 0.4128f, SW * 0.255f, SH * 0.13f), string.Empty, guiSkin.customStyles[16]))
 		{
+			radarobject1.SetActive(true);
 			if (PlayerPrefs.GetString("SoundOn") == "True")
 			{
-				radarobject1.SetActive(true);
+				heliAudio.SetActive(true);
+				// Resuming puts the volume back to 3, which pausing had set to 0. With sound stored
+				// off it stays 0.
+				AudioListener.volume = 3f;
 			}
 			audio.PlayOneShot(buttonClick, 2f);
-			// Resuming puts the volume back to 3, which pausing had set to 0.
 			isPause = false;
 			isAdsPause = true;
 			sliderbool = false;
-			AudioListener.volume = 3f;
 		}
 		if (!GUI.Button(new Rect(SW * 0.4411f, SH * 0.5628f, SW * 0.255f, SH * 0.13f), string.Empty, guiSkin.customStyles[15]))
 		{
 			return;
 		}
 		AudioListener.volume = 3f;
-		if (!(PlayerPrefs.GetString("SoundOn") == "True"))
+		if (PlayerPrefs.GetString("SoundOn") == "True")
 		{
-			return;
+			audio.PlayOneShot(buttonClick, 2f);
 		}
-		audio.PlayOneShot(buttonClick, 2f);
 		StartCoroutine(Load());
 		if (Application.loadedLevel == 1)
 		{

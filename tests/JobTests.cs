@@ -207,6 +207,7 @@ public class JobTests
 		host.Do("tap 700 350");
 		Assert.False(SniperShooterController.isPause);
 		Assert.Equal(3f, AudioListener.volume);
+		Assert.True(host.controller.heliAudio.activeSelf);
 		host.Do(pause);
 		host.Do("tap 700 450");
 		Assert.Equal(18, SniperShooterController.score);
@@ -215,6 +216,29 @@ public class JobTests
 		host.Do(pause);
 		host.Do("tap 700 230");
 		Assert.True(host.menu);
+	}
+
+	[Fact]
+	public void WithSoundStoredOffResumeRestartAndNextStillWork()
+	{
+		PlayerPrefs.SetString("SoundOn", "False");
+		Host host = new Host(2);
+		host.Do("wait 0.1");
+		host.Do(pause);
+		host.Do("tap 700 350");
+		Assert.True(host.controller.radarobject1.activeSelf);
+		host.Do(pause);
+		host.Do("tap 700 450");
+		Assert.False(SniperShooterController.isPause);
+		SniperShooterController.score = 5;
+		host.Do("health 0");
+		host.Do("tap 650 290");
+		Assert.Equal(1000f, SniperShooterController.currentHealth);
+		Assert.Equal(8, SniperShooterController.score);
+		SniperShooterController.score = 18;
+		host.Do("wait 2.1");
+		host.Do("tap 730 216");
+		Assert.Equal(3, Application.loadedLevel);
 	}
 
 	[Fact]
