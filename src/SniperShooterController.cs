@@ -390,7 +390,7 @@ public class SniperShooterController : MonoBehaviour
 		}
 		else
 		{
-			AudioListener.volume = (float)0;
+			AudioListener.volume = 0f;
 		}
 		heliAudio.SetActive(PlayerPrefs.GetString("SoundOn") == "True");
 	}
@@ -528,11 +528,11 @@ public class SniperShooterController : MonoBehaviour
 		GUI.skin = guiSkin;
 		GUI.DrawTexture(new Rect(SW * 0.58f, SH * 0.01f, SH * 0.35f, SH * 0.1f), scoretexture);
 		GUI.DrawTexture(new Rect(SW * 0.75f, SH * 0.01f, SH * 0.35f, SH * 0.1f), bestscoretexture);
-		GUI.Label(new Rect(SW * 0.68f, SH * 0.03f, SH * 0.01f, SH * 0.05f), RuntimeServices.op_Addition(string.Empty, (object)score), guiSkin.customStyles[13]);
-		GUI.Label(new Rect(SW * 0.85f, SH * 0.03f, SH * 0.1f, SH * 0.08f), RuntimeServices.op_Addition(string.Empty, (object)PlayerPrefs.GetInt("bestScore")), guiSkin.customStyles[13]);
+		GUI.Label(new Rect(SW * 0.68f, SH * 0.03f, SH * 0.01f, SH * 0.05f), RuntimeServices.op_Addition(string.Empty, score), guiSkin.customStyles[13]);
+		GUI.Label(new Rect(SW * 0.85f, SH * 0.03f, SH * 0.1f, SH * 0.08f), RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("bestScore")), guiSkin.customStyles[13]);
 		if (!(currentHealth <= 0f) && !isSnipper)
 		{
-			GUI.DrawTexture(new Rect(SW / 2 - (float)targetPointer.width / 3.7f, SH / 2 - (float)targetPointer.height / 3.4f, (float)(targetPointer.width / 2), (float)(targetPointer.height / 2)), targetPointer);
+			GUI.DrawTexture(new Rect(SW / 2 - targetPointer.width / 3.7f, SH / 2 - targetPointer.height / 3.4f, targetPointer.width / 2, targetPointer.height / 2), targetPointer);
 		}
 		if (!isPause && !(currentHealth <= 0f))
 		{
@@ -766,12 +766,12 @@ public class SniperShooterController : MonoBehaviour
 		radarobject1.SetActive(false);
 		guiSkin.horizontalSlider.fixedWidth = btnHealthWidth;
 		guiSkin.horizontalSlider.fixedHeight = btnHealthHeight;
-		guiSkin.horizontalSliderThumb.fixedWidth = (float)btnHealthWidth * 0.1f;
+		guiSkin.horizontalSliderThumb.fixedWidth = btnHealthWidth * 0.1f;
 		guiSkin.horizontalSliderThumb.fixedHeight = btnHealthHeight;
 		GUI.Button(new Rect(SW - SH * 0.237f, SH * 0.7f, SH * 0.216f, SH * 0.216f), string.Empty, guiSkin.customStyles[26]);
 		GUI.DrawTexture(new Rect(SW * 0f, SH * 0f, SW, SH), textt_pause);
 		// The top of the slider is 10 and the bottom 0, because of the argument order.
-		Sliderval = GUI.VerticalSlider(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.7f, 100f, 150f), Sliderval, 10f, 0f);
+		Sliderval = GUI.VerticalSlider(new Rect(Screen.width * 0.15f, Screen.height * 0.7f, 100f, 150f), Sliderval, 10f, 0f);
 		guiSkin.customStyles[0].fontSize = Screen.width / 10;
 		// Menu, Resume and Restart stand one under another, so each takes its own clicks.
 		if (GUI.Button(new Rect(SW * 0.4411f, SH * 0.2628f, SW * 0.255f, SH * 0.13f), string.Empty, guiSkin.customStyles[14]))
@@ -844,23 +844,23 @@ public class SniperShooterController : MonoBehaviour
 		float num;
 		// Any MAX_HEALTH other than the initial 1000 overwrites currentHealth on every GUI pass,
 		// so while it differs, health follows that value.
-		if (MAX_HEALTH != (float)INITIAL_HEALTH)
+		if (MAX_HEALTH != INITIAL_HEALTH)
 		{
 			currentHealth = MAX_HEALTH;
 			// The bar scales health over a 1000 range. The drawn width is num·1.2, so full health
 			// fills about 1.2/1.23 ≈ 97.6% of the background. With SH = 720, btnHealthWidth is
 			// 239, and 500 health draws about 116 px.
-			num = currentHealth / 1000f * ((float)btnHealthWidth / 1.23f);
+			num = currentHealth / 1000f * (btnHealthWidth / 1.23f);
 		}
 		else
 		{
-			num = currentHealth / 1000f * ((float)btnHealthWidth / 1.23f);
+			num = currentHealth / 1000f * (btnHealthWidth / 1.23f);
 		}
 		GUI.DrawTexture(new Rect(SH * 0.23f, SH * 0.01f, btnHealthWidth, SH * 0.085f), clockBG);
 		GUI.DrawTexture(new Rect(SH * 0.23f, SH * 0.01f, num * 1.2f, SH * 0.085f), clockFG1);
 		// The toggle is checked before the pause and health early return, so it is drawn and
 		// usable in every gameplay pass.
-		if (GUI.Button(new Rect(SW * 0.9f, SH * 0.5f, SH * 0.128f, SH * 0.128f), string.Empty, guiSkin.customStyles[29]) && !((float)timeReload >= Time.time))
+		if (GUI.Button(new Rect(SW * 0.9f, SH * 0.5f, SH * 0.128f, SH * 0.128f), string.Empty, guiSkin.customStyles[29]) && !(timeReload >= Time.time))
 		{
 			isSnipper = !isSnipper;
 		}
@@ -934,7 +934,7 @@ public class SniperShooterController : MonoBehaviour
 		isPause = true;
 		scorebool = true;
 		sliderbool = true;
-		AudioListener.volume = (float)0;
+		AudioListener.volume = 0f;
 		if (Pause_Ad)
 		{
 			Pause_Ad = false;
@@ -945,7 +945,7 @@ public class SniperShooterController : MonoBehaviour
 	{
 		// A shot needs the reload wait to be over, rounds left, and the gun's previous animation
 		// finished. That last check is what sets the rate of fire.
-		if ((float)timeReload < Time.time && countReload >= 0 && playerGunBurst > 0 && !GunMachine.animation.isPlaying)
+		if (timeReload < Time.time && countReload >= 0 && playerGunBurst > 0 && !GunMachine.animation.isPlaying)
 		{
 			m_LastFrameShot = Time.frameCount;
 			AudioSource.PlayClipAtPoint(FireSound, base.transform.position);
@@ -957,13 +957,13 @@ public class SniperShooterController : MonoBehaviour
 			}
 			// The reload starts on the shot that uses the last round. The magazine is refilled at
 			// once, but timeReload holds further fire until the wait ends.
-			if ((float)timeReload < Time.time && playerGunBurst <= 0 && countReload > 0)
+			if (timeReload < Time.time && playerGunBurst <= 0 && countReload > 0)
 			{
 				ReloadWeapon();
 			}
 			OnColliderHit();
 		}
-		if (playerGunBurst <= 0 && (float)DFireTime < Time.time)
+		if (playerGunBurst <= 0 && DFireTime < Time.time)
 		{
 			// Truncation shortens the one-second gap here too. At Time.time 5.3 the next empty-gun
 			// sound may play after 6, which is 0.7 s later.
@@ -1256,7 +1256,7 @@ public class SniperShooterController : MonoBehaviour
 
 	public virtual void CameraRepositioning()
 	{
-		GameObject.Find("Main Camera").transform.localPosition = new Vector3((float)0, 0.9070835f, (float)0);
+		GameObject.Find("Main Camera").transform.localPosition = new Vector3(0f, 0.9070835f, 0f);
 		GameObject.Find("heliInterier").transform.localPosition = new Vector3(-0.0170173f, 1.294332f, -0.1130926f);
 	}
 
