@@ -1030,46 +1030,40 @@ public class SniperShooterController : MonoBehaviour
 		}
 		if (tag == "Metal")
 		{
-			GameObject gameObject;
 			audio.PlayOneShot(metalSound, 2f);
-			gameObject = (GameObject)Object.Instantiate(metalEffect, hit.point, base.transform.rotation);
-			Object.Destroy(gameObject, 2f);
+			GameObject effect = (GameObject)Object.Instantiate(metalEffect, hit.point, base.transform.rotation);
+			Object.Destroy(effect, 2f);
 			return;
 		}
 		if (tag == "Wood")
 		{
-			GameObject gameObject2;
 			audio.PlayOneShot(woodSound, 2f);
-			gameObject2 = (GameObject)Object.Instantiate(woodEffect, hit.point, base.transform.rotation);
-			Object.Destroy(gameObject2, 2f);
+			GameObject effect = (GameObject)Object.Instantiate(woodEffect, hit.point, base.transform.rotation);
+			Object.Destroy(effect, 2f);
 			return;
 		}
 		if (tag == "Concrete")
 		{
-			GameObject gameObject3;
 			audio.PlayOneShot(concreteSound, 2f);
-			gameObject3 = (GameObject)Object.Instantiate(concreteEffect, hit.point, base.transform.rotation);
-			Object.Destroy(gameObject3, 2f);
+			GameObject effect = (GameObject)Object.Instantiate(concreteEffect, hit.point, base.transform.rotation);
+			Object.Destroy(effect, 2f);
 			return;
 		}
 		if (tag == "Water")
 		{
-			GameObject gameObject4;
 			audio.PlayOneShot(waterSound, 5f);
-			gameObject4 = (GameObject)Object.Instantiate(waterEffect, hit.point, base.transform.rotation);
-			Object.Destroy(gameObject4, 2f);
+			GameObject effect = (GameObject)Object.Instantiate(waterEffect, hit.point, base.transform.rotation);
+			Object.Destroy(effect, 2f);
 			return;
 		}
 		if (tag == "Drum")
 		{
-			GameObject gameObject5;
-			GameObject gameObject6;
-			gameObject5 = (GameObject)Object.Instantiate(metalEffect, hit.point, base.transform.rotation);
+			GameObject spark = (GameObject)Object.Instantiate(metalEffect, hit.point, base.transform.rotation);
 			// The spark, blast and drum object are removed on their own timers: 0.5 s, 0.9 s and
 			// 0.5 s.
-			Object.Destroy(gameObject5, 0.5f);
-			gameObject6 = (GameObject)Object.Instantiate(drumExplosionEffect, hit.point, base.transform.rotation);
-			Object.Destroy(gameObject6, 0.9f);
+			Object.Destroy(spark, 0.5f);
+			GameObject blast = (GameObject)Object.Instantiate(drumExplosionEffect, hit.point, base.transform.rotation);
+			Object.Destroy(blast, 0.9f);
 			Object.Destroy(hit.collider.gameObject, 0.5f);
 			// DrumFire runs 0.5 s later and reads hit.point at that moment. If another shot lands
 			// first, the fire appears at the newer point.
@@ -1079,12 +1073,10 @@ public class SniperShooterController : MonoBehaviour
 		}
 		if (tag == "Noofdrum")
 		{
-			GameObject gameObject7;
-			GameObject gameObject8;
-			gameObject7 = (GameObject)Object.Instantiate(metalEffect, hit.point, base.transform.rotation);
-			Object.Destroy(gameObject7, 0.5f);
-			gameObject8 = (GameObject)Object.Instantiate(HighdrumExplosionEffect, hit.point, base.transform.rotation);
-			Object.Destroy(gameObject8, 0.9f);
+			GameObject spark = (GameObject)Object.Instantiate(metalEffect, hit.point, base.transform.rotation);
+			Object.Destroy(spark, 0.5f);
+			GameObject blast = (GameObject)Object.Instantiate(HighdrumExplosionEffect, hit.point, base.transform.rotation);
+			Object.Destroy(blast, 0.9f);
 			Object.Destroy(hit.collider.gameObject, 0.5f);
 			Invoke("DrumFire", 0.5f);
 			AudioSource.PlayClipAtPoint(explosionSound, base.transform.position);
@@ -1096,9 +1088,8 @@ public class SniperShooterController : MonoBehaviour
 		{
 			return;
 		}
-		GameObject gameObject9;
-		gameObject9 = (GameObject)Object.Instantiate(metalEffect, hit.point, base.transform.rotation);
-		Object.Destroy(gameObject9, 1f);
+		GameObject heliSpark = (GameObject)Object.Instantiate(metalEffect, hit.point, base.transform.rotation);
+		Object.Destroy(heliSpark, 1f);
 		enemyHeliSmoke.SetActive(true);
 		audio.PlayOneShot(metalSound, 2f);
 	}
@@ -1279,8 +1270,7 @@ public class SniperShooterController : MonoBehaviour
 
 	public virtual void DrumFire()
 	{
-		GameObject gameObject;
-		gameObject = (GameObject)Object.Instantiate(drumFireEffect, hit.point, base.transform.rotation);
-		Object.Destroy(gameObject, 1.3f);
+		GameObject fire = (GameObject)Object.Instantiate(drumFireEffect, hit.point, base.transform.rotation);
+		Object.Destroy(fire, 1.3f);
 	}
 }
