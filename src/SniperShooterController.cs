@@ -841,23 +841,23 @@ public class SniperShooterController : MonoBehaviour
 	public virtual void DrawGamePlayGUI()
 	{
 		GUI.DrawTexture(new Rect(SH * 0.16f, SH * 0.01f, SH * 0.074f, SH * 0.085f), HealthTexture);
-		float num;
+		float barWidth;
 		// Any MAX_HEALTH other than the initial 1000 overwrites currentHealth on every GUI pass,
 		// so while it differs, health follows that value.
 		if (MAX_HEALTH != INITIAL_HEALTH)
 		{
 			currentHealth = MAX_HEALTH;
-			// The bar scales health over a 1000 range. The drawn width is num·1.2, so full health
-			// fills about 1.2/1.23 ≈ 97.6% of the background. With SH = 720, btnHealthWidth is
-			// 239, and 500 health draws about 116 px.
-			num = currentHealth / 1000f * (btnHealthWidth / 1.23f);
+			// The bar scales health over a 1000 range. The drawn width is barWidth·1.2, so full
+			// health fills about 1.2/1.23 ≈ 97.6% of the background. With SH = 720,
+			// btnHealthWidth is 239, and 500 health draws about 116 px.
+			barWidth = currentHealth / 1000f * (btnHealthWidth / 1.23f);
 		}
 		else
 		{
-			num = currentHealth / 1000f * (btnHealthWidth / 1.23f);
+			barWidth = currentHealth / 1000f * (btnHealthWidth / 1.23f);
 		}
 		GUI.DrawTexture(new Rect(SH * 0.23f, SH * 0.01f, btnHealthWidth, SH * 0.085f), clockBG);
-		GUI.DrawTexture(new Rect(SH * 0.23f, SH * 0.01f, num * 1.2f, SH * 0.085f), clockFG1);
+		GUI.DrawTexture(new Rect(SH * 0.23f, SH * 0.01f, barWidth * 1.2f, SH * 0.085f), clockFG1);
 		// The toggle is checked before the pause and health early return, so it is drawn and
 		// usable in every gameplay pass.
 		if (GUI.Button(new Rect(SW * 0.9f, SH * 0.5f, SH * 0.128f, SH * 0.128f), string.Empty, guiSkin.customStyles[29]) && !(timeReload >= Time.time))
@@ -1209,20 +1209,20 @@ public class SniperShooterController : MonoBehaviour
 	{
 		// The int overload excludes the upper bound, giving 0 to 4, so each of the five lines has
 		// a 1 in 5 chance.
-		int num = Random.Range(0, 5);
-		if (num == 0)
+		int voiceLine = Random.Range(0, 5);
+		if (voiceLine == 0)
 		{
 			audio.PlayOneShot(hit1EnemyDownSound);
 		}
-		else if (num == 1)
+		else if (voiceLine == 1)
 		{
 			audio.PlayOneShot(hit2GoodShotCommanderSound);
 		}
-		else if (num == 2)
+		else if (voiceLine == 2)
 		{
 			audio.PlayOneShot(hit3WellDoneSound);
 		}
-		else if (num == 3)
+		else if (voiceLine == 3)
 		{
 			audio.PlayOneShot(hit4TheActionsHereSound);
 		}
@@ -1238,10 +1238,8 @@ public class SniperShooterController : MonoBehaviour
 	/// </summary>
 	public virtual void Shake()
 	{
-		float num;
-		num = GameObject.Find("Player").transform.localPosition.y + 0.08f;
 		Vector3 localPosition = GameObject.Find("Player").transform.localPosition;
-		localPosition.y = num;
+		localPosition.y += 0.08f;
 		GameObject.Find("Player").transform.localPosition = localPosition;
 	}
 
@@ -1253,13 +1251,11 @@ public class SniperShooterController : MonoBehaviour
 
 	public virtual void StopShake()
 	{
-		float num;
 		// The cancel comes first so that a pending Shake cannot move the Player again after the
 		// height is reset.
 		CancelInvoke("Shake");
-		num = 0.392745f;
 		Vector3 localPosition = GameObject.Find("Player").transform.localPosition;
-		localPosition.y = num;
+		localPosition.y = 0.392745f;
 		GameObject.Find("Player").transform.localPosition = localPosition;
 	}
 
