@@ -371,7 +371,7 @@ public class SniperShooterController : MonoBehaviour
 		loadResources();
 		isAdsPause = true;
 		clockFGMaxWidth = clockFG.width;
-		currentHealth = 1000f;
+		currentHealth = INITIAL_HEALTH;
 		btnHealthWidth = (int)(SH * 0.332f);
 		btnHealthHeight = (int)(SH * 0.043f);
 		btnHealthX = (int)(SH * 0.02f);
@@ -380,7 +380,7 @@ public class SniperShooterController : MonoBehaviour
 		guiSkin.customStyles[1].fontSize = (int)(SH * 0.052f);
 		guiSkin.customStyles[2].fontSize = (int)(SW * 0.02f);
 		isPause = false;
-		MAX_HEALTH = 1000f;
+		MAX_HEALTH = INITIAL_HEALTH;
 		// A missing SoundOn key counts as on and is stored as "True". Only an explicit "False"
 		// mutes the game.
 		if (!(PlayerPrefs.GetString("SoundOn") == "False"))
@@ -850,11 +850,11 @@ public class SniperShooterController : MonoBehaviour
 			// The bar scales health over a 1000 range. The drawn width is barWidth·1.2, so full
 			// health fills about 1.2/1.23 ≈ 97.6% of the background. With SH = 720,
 			// btnHealthWidth is 239, and 500 health draws about 116 px.
-			barWidth = currentHealth / 1000f * (btnHealthWidth / 1.23f);
+			barWidth = currentHealth / INITIAL_HEALTH * (btnHealthWidth / 1.23f);
 		}
 		else
 		{
-			barWidth = currentHealth / 1000f * (btnHealthWidth / 1.23f);
+			barWidth = currentHealth / INITIAL_HEALTH * (btnHealthWidth / 1.23f);
 		}
 		GUI.DrawTexture(new Rect(SH * 0.23f, SH * 0.01f, btnHealthWidth, SH * 0.085f), clockBG);
 		GUI.DrawTexture(new Rect(SH * 0.23f, SH * 0.01f, barWidth * 1.2f, SH * 0.085f), clockFG1);
